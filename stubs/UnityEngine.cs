@@ -112,10 +112,10 @@ namespace UnityEngine {
     }
 
     public static class Time {
-        private static readonly Stopwatch clock = Stopwatch.StartNew();
+        private static readonly DateTime start = Process.GetCurrentProcess().StartTime;
 
         /// <summary>Seconds since the start.</summary>
-        public static float time => (float)clock.Elapsed.TotalSeconds;
+        public static float time => (float)(DateTime.Now - start).TotalSeconds;
     }
 
     public enum KeyCode {
