@@ -268,6 +268,8 @@ class SteamAchievements : MonoBehaviour {
         if (!SteamManager.Initialized)
             return;
 
+        m_GameID = new CGameID(SteamUtils.GetAppID());
+
         // Keeping the callback in a field holds a reference to it. Steamworks.NET unregisters a
         // callback once its object is garbage collected.
         m_UserAchievementStored = Callback<UserAchievementStored_t>.Create(OnAchievementStored);
@@ -293,6 +295,7 @@ class SteamAchievements : MonoBehaviour {
 
         // mark it down
         SteamUserStats.SetAchievement(achievement.m_eAchievementID.ToString());
+        SteamUserStats.StoreStats();
     }
 
     /// <summary>

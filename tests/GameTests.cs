@@ -3,6 +3,7 @@ using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Text.RegularExpressions;
+using Steamworks;
 using UnityEngine;
 using Xunit;
 
@@ -53,6 +54,54 @@ public class GameTests {
         string[] labels = drawn[1..^1];
         Assert.Equal(new[] { "message 2", "message 3", "message 4", "message 5", "message 6" },
             labels.Select(label => Regex.Match(label, @"^  (\d[\d.E+-]*) - (.*)$").Groups[2].Value));
+    }
+
+    // The labels of the first and of the last strip drawn; the Logger's queue is shared by all games.
+    private static (string[] first, string[] last) Strips(string input) {
+        string[] drawn = Output(() => Program.Run(new StringReader(input)));
+        int lastArea = Array.LastIndexOf(drawn, drawn[0]);
+        return (drawn[1..Array.IndexOf(drawn, "[end area]")], drawn[(lastArea + 1)..^1]);
+    }
+
+    [Fact]
+    public void ReachedLevelUnlocksItsAchievementOnceAndSteamsAnswerIsLogged() {
+        (string[] first, string[] last) = Strips("7\n\n\n\n");
+
+        // Just one new entry: not again on later frames, and nothing for levels 1 to 6.
+        string logged = Assert.Single(last.Except(first));
+        Assert.EndsWith(" - Achievement 'level_7' unlocked!", logged);
+    }
+
+    [Fact]
+    public void SteamsAnswerForAnotherGameIsIgnoredAndProgressIsLogged() {
+        GameObject game = new GameObject();
+        game.AddComponent<SteamManager>();
+        game.AddComponent<SteamAchievements>();
+        game.AddComponent<Logger>();
+        ulong thisGame = (ulong)new CGameID(SteamUtils.GetAppID());
+        string[] before = Output(() => game.SendMessage("OnGUI"));
+
+        SteamAPI.Queue(new UserAchievementStored_t { m_nGameID = thisGame + 1, m_rgchAchievementName = "level_1" });
+        SteamAPI.Queue(new UserAchievementStored_t {
+            m_nGameID = thisGame, m_rgchAchievementName = "level_9", m_nCurProgress = 3, m_nMaxProgress = 10 });
+        game.SendMessage("Update");
+        string[] after = Output(() => game.SendMessage("OnGUI"));
+        game.SendMessage("OnDisable");
+        game.SendMessage("OnDestroy");
+
+        string logged = Assert.Single(after.Except(before));
+        Assert.EndsWith(" - Achievement 'level_9' progress callback, (3,10)", logged);
+    }
+
+    [Fact]
+    public void NothingIsSentForOtherLevelsOrWithoutSteam() {
+        (string[] first, string[] last) = Strips("0\n\n101\n\n\n");
+        Assert.Equal(first, last);
+
+        // No SteamManager: the stand-in, like Steam, throws on any call before Init.
+        GameObject game = new GameObject();
+        game.AddComponent<SteamAchievements>().level = 7;
+        game.SendMessage("Update");
     }
 
     [Fact]
