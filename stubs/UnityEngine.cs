@@ -42,11 +42,7 @@ namespace UnityEngine {
     }
 
     public enum LogType {
-        Error,
-        Assert,
-        Warning,
         Log,
-        Exception,
     }
 
     public static class Application {
