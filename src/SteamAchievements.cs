@@ -132,7 +132,7 @@ class SteamAchievements : MonoBehaviour {
         /// <summary>
         /// Creates an Achievement. You must also mirror the data provided here in https://partner.steamgames.com/apps/achievements/yourappid
         /// </summary>
-        /// <param name="achievement">The "API Name Progress Stat" used to uniquely identify the achievement.</param>
+        /// <param name="achievementID">The "API Name Progress Stat" used to uniquely identify the achievement.</param>
         /// <param name="name">The "Display Name" that will be shown to players in game and on the Steam Community.</param>
         /// <param name="desc">The "Description" that will be shown to players in game and on the Steam Community.</param>
         public Achievement_t(Achievement achievementID, string name, string desc) {
